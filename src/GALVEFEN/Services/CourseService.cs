@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace GALVEFEN.Services
+{
+    public static class CourseService
+    {
+        public static Task<List<Course>> GetAssertionAsync()
+        {
+            return FirmApi.GetListAsync<Course>("Courses");
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GALVEFEN.Services
+{
+    public interface INetworkManager
+    {
+        bool IsNetworkConnected();
+    }
+}
