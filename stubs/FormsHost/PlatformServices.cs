@@ -45,9 +45,9 @@ namespace FormsHost
             }
         }
 
-        public Color GetNamedColor(string name) => Color.Default;
+        public Color GetNamedColor(string name) => throw new NotSupportedException();
 
-        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException("nothing is drawn here");
 
         public Ticker CreateTicker() => throw new NotSupportedException("no animations here");
 
