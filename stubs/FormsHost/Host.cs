@@ -64,6 +64,10 @@ namespace FormsHost
             return true;
         }
 
+        /// <summary>
+        /// Runs action on the main loop, sends disappearing and appearing to the pages that it
+        /// took off and put on the screen, waits for their loading and prints the screen.
+        /// </summary>
         void Run(Action action)
         {
             var before = Shown();
