@@ -19,7 +19,7 @@ namespace GALVEFEN.Views
             {
                 // Runs on every appearance, so returning from the detail page refetches the list
                 // and replaces the binding.
-                var courses = await CourseService.GetAssertionAsync();
+                var courses = await CourseService.GetCourseAsync();
 
                 // The XAML list binds ItemsSource to the whole context, so this must be the course
                 // collection.

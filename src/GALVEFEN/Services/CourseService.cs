@@ -5,7 +5,7 @@ namespace GALVEFEN.Services
 {
     public static class CourseService
     {
-        public static Task<List<Course>> GetAssertionAsync()
+        public static Task<List<Course>> GetCourseAsync()
         {
             return FirmApi.GetListAsync<Course>("Courses");
         }
