@@ -10,9 +10,9 @@ namespace GALVEFEN.Views
     {
         /// <summary>
         /// Set only by the Course constructor; the parameterless constructor leaves it null, so
-        /// BtnBuy_Clicked would throw on c.CourseId.
+        /// BtnBuy_Clicked would throw on course.CourseId.
         /// </summary>
-        private Course c;
+        private Course course;
         public CourseDetail()
         {
             InitializeComponent();
@@ -22,13 +22,13 @@ namespace GALVEFEN.Views
         {
             InitializeComponent();
             BindingContext = target;
-            c = target;
+            course = target;
         }
 
         private void BtnBuy_Clicked(object sender, EventArgs e)
         {
             // Opens the course page in the device browser, keyed by CourseId.
-            Device.OpenUri(new Uri("https://courses.example/CoursePage/CourseDetailsPage/" + c.CourseId));
+            Device.OpenUri(new Uri("https://courses.example/CoursePage/CourseDetailsPage/" + course.CourseId));
         }
     }
 }

@@ -34,9 +34,9 @@ namespace GALVEFEN.Views
 
         void ListView_OnItemTapped(object sender, ItemTappedEventArgs e)
         {
-            var courses_tapped = e.Item as Course;
+            var course = e.Item as Course;
             // A null Item reaches CourseDetail unchanged.
-            Navigation.PushAsync(new CourseDetail(courses_tapped));
+            Navigation.PushAsync(new CourseDetail(course));
         }
 
     }
