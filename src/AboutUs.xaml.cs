@@ -1,23 +1,24 @@
-namespace GALVEFEN.Views {
-    
-    
-    /// <summary>
-    /// AboutUs
-    /// </summary>
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class AboutUs : global::Xamarin.Forms.ContentPage {
-        
-        public AboutUs() {
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GALVEFEN.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AboutUs : ContentPage
+    {
+        public AboutUs()
+        {
             // Builds the page from AboutUs.xaml; the Tapped handler BtnWebSiteClicked is wired
             // there.
-            this.InitializeComponent();
+            InitializeComponent();
         }
-        
-        private void BtnWebSiteClicked(object sender, System.EventArgs e)
+
+        private void BtnWebSiteClicked(object sender, EventArgs e)
         {
             // Handler for the tap gesture on the website span in the XAML; opens the site in the
             // device's default handler, not inside the app.
-            global::Xamarin.Forms.Device.OpenUri(new System.Uri("https://www.accounting.example/"));
+            Device.OpenUri(new Uri("https://www.accounting.example/"));
         }
     }
 }
